@@ -173,9 +173,9 @@ namespace Agilent.SA.TddLteAdv
             IDictionaryEnumerator enu = _measurementViews.GetEnumerator();
             while (enu.MoveNext())
             {
-                VsaMeasViewContainerEx meas = enu.Value as VsaMeasViewContainerEx;
-                if (meas != null)
-                    meas.ConnectMeasurementToDisplay(this);
+                VsaMeasViewContainerEx container = enu.Value as VsaMeasViewContainerEx;
+                if (container != null)
+                    container.ConnectMeasurementToDisplay(this);
             }
         }
 
