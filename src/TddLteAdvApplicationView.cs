@@ -146,8 +146,7 @@ namespace Agilent.SA.TddLteAdv
                     SoftPanelActivationInfo softpanel = LteAdvFreqPanelInfo.CreateActivationInfo(false, true);
                     // The modulation display is built directly and added as an instance, unlike
                     // the others, which AddView creates from a type and argument array.
-                    LteAdvEvmViewContainer evmViewContainer = new LteAdvEvmViewContainer(meas, this, softpanel);
-                    AddView(meas, evmViewContainer);
+                    AddView(meas, new LteAdvEvmViewContainer(meas, this, softpanel));
                 }
 
                 meas = this.Application.GetMeasurement("CEVM");
